@@ -11,9 +11,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CustomControl;
-using CustomControl.OrientedText;
-using FoxLearn.License;
-using LiveCharts.Defaults;
 using Utils;
 using LoadingIndicator;
 using Point = System.Drawing.Point;
@@ -22,6 +19,7 @@ using JupiterUpdate;
 using System.Xml.Linq;
 using System.Diagnostics;
 using sdv.Properties;
+using SellaRex.Properties;
 
 #endregion
 

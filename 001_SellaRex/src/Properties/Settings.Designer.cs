@@ -36,5 +36,29 @@ namespace SellaRex.Properties {
                 this["filename"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool LicenseValid {
+            get {
+                return ((bool)(this["LicenseValid"]));
+            }
+            set {
+                this["LicenseValid"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool CloseApp {
+            get {
+                return ((bool)(this["CloseApp"]));
+            }
+            set {
+                this["CloseApp"] = value;
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using LiveCharts.Geared;
+using SellaRex;
 using System;
 using System.Linq;
 using System.Threading;
