@@ -926,7 +926,9 @@ namespace sdv {
             float fontsize = NewFontSize((Graphics) e.Graphics, btnDatalogger.Size, btnDatalogger.Font,
                                          btnDatalogger.Text);
             Font newFont = new Font("Arial", (fontsize), FontStyle.Bold);
-            this.btnDatalogger.Font = newFont;
+            // a new font repaints the button, so only a font half a point off or more is set
+            // (Mono's fonts never come out at exactly the size asked for)
+            if (Math.Abs(fontsize - this.btnDatalogger.Font.Size) >= 0.5f) this.btnDatalogger.Font = newFont;
         }
 
         private void btnDatalogger_Click(object sender, EventArgs e)

@@ -2,7 +2,7 @@
 """Stand-in for the SDS serial display: the simulated display on the device's end of a pty pair.
 
 Usage: simdisplay.py DEVICE READINGS [LOG]   (LOG defaults to /tmp/sdv-device/display.log)
-Sends one line of READINGS a second (cycling), each followed by CR. Every line it receives
+Sends one line of READINGS a second (cycling; # lines skipped), each followed by CR. Every line it receives
 (ended by CR) is appended to LOG. `hello` is answered with `[` + CR and pauses the readings
 (config mode); `powercycle` resumes them.
 """
@@ -17,7 +17,7 @@ def main():
     device, readings = sys.argv[1], sys.argv[2]
     log_path = sys.argv[3] if len(sys.argv) > 3 else "/tmp/sdv-device/display.log"
     with open(readings) as f:
-        lines = [l.strip() for l in f if l.strip()]
+        lines = [l.strip() for l in f if l.strip() and not l.startswith("#")]
     fd = os.open(device, os.O_RDWR | os.O_NOCTTY)
     tty.setraw(fd)
     log = open(log_path, "a")
