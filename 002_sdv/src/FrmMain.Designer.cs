@@ -331,6 +331,8 @@ namespace sdv {
             this.mnuTools.Overflow = System.Windows.Forms.ToolStripItemOverflow.AsNeeded;
             this.mnuTools.Size = new System.Drawing.Size(46, 22);
             this.mnuTools.Text = "Tools";
+            this.mnuTools.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mnuTools_MouseDown);
+            this.mnuTools.MouseHover += new System.EventHandler(this.mnuTools_MouseHover);
             // 
             // mnuToolsShowGraph1
             // 
@@ -393,6 +395,7 @@ namespace sdv {
             this.mnuSDSConfig.Overflow = System.Windows.Forms.ToolStripItemOverflow.AsNeeded;
             this.mnuSDSConfig.Size = new System.Drawing.Size(78, 22);
             this.mnuSDSConfig.Text = "SDS Config";
+            this.mnuSDSConfig.Click += new System.EventHandler(this.mnuSDSConfig_Click);
             // 
             // mnuZeroDisplay
             // 

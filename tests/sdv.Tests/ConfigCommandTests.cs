@@ -101,9 +101,15 @@ namespace sdv.Tests
                     Ui.Click(main, "mnuZeroDisplay");
                     device.Send("0.00\r");
                     Assert.True(Ui.WaitFor(() => Application.OpenForms.OfType<frmLoad>().Any(f => f.Controls.OfType<Label>().Single().Text == "Zeroing Display")));
-                    device.Send("zero");
-                    Assert.Contains("zero", device.Received(2000, "zero"));
-                    Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<frmLoad>().Any(), 12000));
+                    // the display goes on sending while it is zeroed; what it sends comes back
+                    var echo = "";
+                    Assert.True(Ui.WaitFor(() =>
+                    {
+                        device.Send("zero");
+                        echo += device.Received(300);
+                        return !Application.OpenForms.OfType<frmLoad>().Any();
+                    }, 14000));
+                    Assert.Contains("zerozero", echo);
                 }
             });
         }

@@ -13,8 +13,9 @@ namespace sdv.Tests
         /// <summary>
         /// Chooses a log file in a new folder and returns its path.
         /// </summary>
-        private static string ChooseLogFile()
+        private static string ChooseLogFile(frmMain main)
         {
+            Ui.Click(main, "mnuDataloggerSetup");
             var folder = Path.Combine(Path.GetTempPath(), "sdv-log-" + Guid.NewGuid().ToString("N"));
             Settings.Default.LogPath = folder;
             Settings.Default.filename = "readings.csv";
@@ -33,12 +34,11 @@ namespace sdv.Tests
         {
             Ui.WithMain(Port, main =>
             {
-                var file = ChooseLogFile();
+                var file = ChooseLogFile(main);
                 var logger = Ui.Get<frmDatalogger>(main, "_frmDatalogger");
                 var button = Ui.Get<Button>(main, "btnDatalogger");
                 using (var device = new Device())
                 {
-                    Ui.Click(main, "mnuDataloggerSetup");
                     Ui.Click(logger, "btnStart");
                     Assert.Equal("Datalogger Running...", button.Text);
                     device.Send("1.25\r");
@@ -62,7 +62,7 @@ namespace sdv.Tests
         {
             Ui.WithMain(Port, main =>
             {
-                var file = ChooseLogFile();
+                var file = ChooseLogFile(main);
                 using (var device = new Device())
                 {
                     Ui.Click(Ui.Get<frmDatalogger>(main, "_frmDatalogger"), "btnStart");
@@ -86,7 +86,7 @@ namespace sdv.Tests
         {
             Ui.WithMain(Port, main =>
             {
-                ChooseLogFile();
+                ChooseLogFile(main);
                 var logger = Ui.Get<frmDatalogger>(main, "_frmDatalogger");
                 Ui.Click(logger, "btnStart");
                 Ui.Click(main, "mnuSerialPortConnect");
@@ -100,7 +100,7 @@ namespace sdv.Tests
         {
             Ui.WithMain(Port, main =>
             {
-                ChooseLogFile();
+                ChooseLogFile(main);
                 var logger = Ui.Get<frmDatalogger>(main, "_frmDatalogger");
                 Ui.Click(logger, "btnStart");
                 var configShown = false;

@@ -129,8 +129,9 @@ namespace sdv.Tests
         {
             Ui.WithMain("", main =>
             {
-                Ui.Get<ColorDialog>(main, "dlgColour").Color = Color.Orange;
-                Ui.OnDialog(f => f.GetType().Name == "DialogForm", f => f.AcceptButton.PerformClick());
+                var colourDialog = Ui.Get<ColorDialog>(main, "dlgColour");
+                colourDialog.Color = Color.Orange;
+                Ui.OnDialog(f => f.GetType().Name == "DialogForm", f => Ui.Click(colourDialog, "okButton"));
                 Ui.Click(main, "mnuViewChangeColour");
 
                 Assert.Equal(Color.Orange.ToArgb(), User.Default.Colour.ToArgb());

@@ -93,6 +93,7 @@ namespace sdv.Tests
             var control = Get<object>(owner, item);
             if (control is ToolStripItem) ((ToolStripItem)control).PerformClick();
             else ((Button)control).PerformClick();
+            Pump(100);
         }
 
         public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)

@@ -1,0 +1,19 @@
+using System;
+using System.ComponentModel;
+
+namespace sdv {
+    internal sealed partial class User {
+        /// <summary>
+        /// btnDatalogger's binding shows DLRunning. Mono's Binding follows only a
+        /// &lt;Property&gt;Changed event, not PropertyChanged, so DLRunning raises one too.
+        /// </summary>
+        public event EventHandler DLRunningChanged;
+
+        protected override void OnPropertyChanged(object sender, PropertyChangedEventArgs e) {
+            base.OnPropertyChanged(sender, e);
+            if (e.PropertyName == "DLRunning" && DLRunningChanged != null) {
+                DLRunningChanged(this, EventArgs.Empty);
+            }
+        }
+    }
+}
