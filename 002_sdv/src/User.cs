@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 
 namespace sdv {
     internal sealed partial class User {
@@ -14,6 +15,17 @@ namespace sdv {
             if (e.PropertyName == "DLRunning" && DLRunningChanged != null) {
                 DLRunningChanged(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// Mono writes a setting that was not changed as empty, so each is given its value again
+        /// before the save.
+        /// </summary>
+        public override void Save() {
+            foreach (SettingsProperty property in Properties) {
+                PropertyValues[property.Name].PropertyValue = this[property.Name];
+            }
+            base.Save();
         }
     }
 }
