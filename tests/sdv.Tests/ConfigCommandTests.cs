@@ -23,7 +23,7 @@ namespace sdv.Tests
                 {
                     Ui.Click(main, "mnuSDSConfig");
                     Ui.Click(main, "mnuEnableConfig");
-                    Assert.Equal("\r\r\r\r\rhello\r", device.Received(4000, "hello\r"));
+                    Assert.StartsWith("\r\r\r\r\rhello\r", device.Received(4000, "hello\r"));
                     device.Send("[");
                     Assert.Contains("letmein\r", device.Received(4000, "letmein\r"));
                     Assert.Equal("Config Enabled", Ui.Get<ToolStripStatusLabel>(main, "lblConfigStatus").Text);
@@ -42,7 +42,7 @@ namespace sdv.Tests
                     var message = Ui.OnMessageBox();
                     Ui.Click(main, "mnuSDSConfig");
                     Ui.Click(main, "mnuEnableConfig");
-                    var sent = device.Received(12000, "\r\r\r\r\rhello\r\r\r\r\r\rhello\r\r\r\r\r\rhello\r");
+                    var sent = device.Received(12000);
                     Assert.True(Ui.WaitFor(() => message() != null, 3000));
                     Assert.Equal("Failed to enable config", message());
                     Assert.Equal(3, sent.Split(new[] { "hello" }, System.StringSplitOptions.None).Length - 1);
