@@ -164,7 +164,7 @@ namespace sdv.Tests
 
         public Device(string variable = "SDV_DISPLAY")
         {
-            _port = new SerialPort(Environment.GetEnvironmentVariable(variable) ?? "/tmp/sdv-device/" + (variable == "SDV_DISPLAY" ? "display" : "debug")) { ReadTimeout = 100 };
+            _port = new SerialPort(Environment.GetEnvironmentVariable(variable)) { ReadTimeout = 100 };
             _port.Open();
             _port.DiscardInBuffer();
         }
