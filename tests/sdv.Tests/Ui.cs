@@ -35,15 +35,15 @@ namespace sdv.Tests
         }
 
         /// <summary>
-        /// Starts frmMain as Program.Main does, with port 1 saved as portName, and runs the test on it.
-        /// </summary>
-        /// <summary>
         /// The test program's entry point: nothing to do (see the static constructor).
         /// </summary>
         public static void Main()
         {
         }
 
+        /// <summary>
+        /// Starts frmMain as Program.Main does, with port 1 saved as portName, and runs the test on it.
+        /// </summary>
         public static void WithMain(string portName, Action<frmMain> test, Action setup = null)
         {
             Exception error = null;
