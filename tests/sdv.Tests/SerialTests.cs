@@ -26,10 +26,15 @@ namespace sdv.Tests
         {
             Ui.WithMain("", main =>
             {
+                var colour = User.Default.Colour.ToArgb();
                 Configure(main, "mnuSerialPortConfigure", Port, "19200");
                 Assert.Equal(Port, User.Default.PortName);
                 Assert.Equal(19200, User.Default.BaudRate);
                 Assert.Equal(19200, Ui.Get<SerialPort>(main, "_serialPort").BaudRate);
+                // what was saved comes back, and so does what was left alone
+                User.Default.Reload();
+                Assert.Equal(19200, User.Default.BaudRate);
+                Assert.Equal(colour, User.Default.Colour.ToArgb());
             });
         }
 
