@@ -93,10 +93,18 @@ namespace sdv
             DatalogRun = false;
         }
 
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            // Mono shows a form once shown by Show() and hidden disabled from ShowDialog()
+            if (Visible && !Enabled) Enabled = true;
+            base.OnVisibleChanged(e);
+        }
+
         private void frmDatalogger_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // frmMain keeps this one window and shows and hides it, so closing only hides it
-            if (e.CloseReason == CloseReason.UserClosing)
+            // frmMain keeps this one window and shows and hides it, so closing only hides it;
+            // a modal one closes as usual (hiding it would leave frmMain disabled under Mono)
+            if (e.CloseReason == CloseReason.UserClosing && !Modal)
             {
                 e.Cancel = true;
                 Hide();

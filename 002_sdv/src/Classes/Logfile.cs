@@ -26,12 +26,13 @@ namespace Utils
         }
 
         /// <summary>
-        /// Opens the log file with the system's viewer.
+        /// Opens the log file with the system's viewer (xdg-open on Unix, where Mono starts no document).
         /// </summary>
         public static void View()
         {
             if (!File.Exists(FilePath)) WriteLine(DateTime.Now + " Log file created");
-            Process.Start(FilePath);
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + FilePath + "\"");
+            else Process.Start(FilePath);
         }
     }
 }
