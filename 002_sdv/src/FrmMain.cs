@@ -74,7 +74,7 @@ namespace sdv {
         private string _display2;
         private SerialPort _serialPort = new SerialPort();
         private SerialPort _serialPort2 = new SerialPort();
-        private bool Zero232;
+        private volatile bool Zero232;
         private int rxtimeout;
         private frmCustomCmd _frmCustomCmd;
 
@@ -292,6 +292,7 @@ namespace sdv {
                     _frmDatalogger.DatalogRun = false;
                 }
                 if (_serialPort2.IsOpen) {
+                    _serialPort2.DataReceived -= SerialPort2_DataReceived;
                     _serialPort2.Close();
                 }
 
@@ -601,7 +602,7 @@ namespace sdv {
             {
                 var timeout = DateTime.Now + TimeSpan.FromSeconds(10);
 
-                ThreadPool.QueueUserWorkItem(X =>
+                BeginInvoke((MethodInvoker)(async () =>
                 {
                     Point laodposition = new Point();
                     laodposition.X = Location.X + (Size.Width / 3);
@@ -612,11 +613,11 @@ namespace sdv {
                         _frmLoad.Show();
                         while (Zero232)
                         {
-                            Application.DoEvents();
+                            await Task.Delay(100);
                         }
                         _frmLoad.Close();
                     }
-                });
+                }));
                
                 while (DateTime.Now < timeout) {
                     _serialPort.Write(_serialPort.ReadExisting());
@@ -629,14 +630,14 @@ namespace sdv {
 
             if (_message.Contains("[") || _message.Contains(";") || Regex.IsMatch(_message, @"[\x1b]")) {
                 configenable = true;
-                lblConfigStatus.Text = "Config Enabled";
+                BeginInvoke((MethodInvoker)(() => lblConfigStatus.Text = "Config Enabled"));
                 DisplayData(0, "config");
                 DisplayData(1, "config");
                 DisplayData(2, "config");
                 _message = string.Empty;
             } else if (_message.Contains('\r')) {
                 configenable = false;
-                lblConfigStatus.Text = "Config Disabled";
+                BeginInvoke((MethodInvoker)(() => lblConfigStatus.Text = "Config Disabled"));
                 try {
                     var dpys = _message.Split(DELIMITERS);
                     switch (dpys.Length) {
@@ -644,7 +645,7 @@ namespace sdv {
                             if (User.Default.NumLines == 2)
                             {
                                 User.Default.NumLines = 1;
-                                mnuToolsShowGraph2.Visible = false;
+                                BeginInvoke((MethodInvoker)(() => mnuToolsShowGraph2.Visible = false));
                                 DisplayConfigure();
                             }
                             Single_Display_Data(rxdTime, dpys[0],double.Parse(dpys[0]));
@@ -925,10 +926,11 @@ namespace sdv {
         {
             float fontsize = NewFontSize((Graphics) e.Graphics, btnDatalogger.Size, btnDatalogger.Font,
                                          btnDatalogger.Text);
-            Font newFont = new Font("Arial", (fontsize), FontStyle.Bold);
-            // a new font repaints the button, so only a font half a point off or more is set
+            // a new font repaints the button, so only a font half a point off or more is made and set
             // (Mono's fonts never come out at exactly the size asked for)
-            if (Math.Abs(fontsize - this.btnDatalogger.Font.Size) >= 0.5f) this.btnDatalogger.Font = newFont;
+            if (Math.Abs(fontsize - this.btnDatalogger.Font.Size) < 0.5f) return;
+            Font newFont = new Font("Arial", (fontsize), FontStyle.Bold);
+            this.btnDatalogger.Font = newFont;
         }
 
         private void btnDatalogger_Click(object sender, EventArgs e)

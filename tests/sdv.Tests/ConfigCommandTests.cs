@@ -100,7 +100,7 @@ namespace sdv.Tests
                     Ui.Click(main, "mnuSDSConfig");
                     Ui.Click(main, "mnuZeroDisplay");
                     device.Send("0.00\r");
-                    Assert.True(Ui.WaitFor(() => Application.OpenForms.OfType<frmLoad>().Any(f => f.Controls.OfType<Label>().Single().Text == "Zeroing Display")));
+                    Assert.True(Ui.WaitFor(() => Application.OpenForms.OfType<frmLoad>().Any(f => f.Controls.OfType<Label>().Single().Text == "Zeroing Display" && !f.InvokeRequired)));
                     // the display goes on sending while it is zeroed; what it sends comes back
                     var echo = "";
                     Assert.True(Ui.WaitFor(() =>
@@ -119,6 +119,9 @@ namespace sdv.Tests
         {
             Ui.WithMain(Port, main =>
             {
+                // the config status changes on the window's own thread alone
+                var offThread = false;
+                Ui.Get<ToolStripStatusLabel>(main, "lblConfigStatus").TextChanged += (s, e) => offThread |= main.InvokeRequired;
                 Ui.Click(main, "mnuSDSConfig");
                 Assert.True(Enabled(main, "mnuZeroDisplay") && Enabled(main, "mnuEnableConfig"));
                 Assert.False(Enabled(main, "mnuSensePower") || Enabled(main, "mnuLightSensor") || Enabled(main, "mnuPowerCycle"));
@@ -130,6 +133,7 @@ namespace sdv.Tests
                 Ui.Click(main, "mnuSDSConfig");
                 Assert.False(Enabled(main, "mnuZeroDisplay"));
                 Assert.True(Enabled(main, "mnuEnableConfig") && Enabled(main, "mnuSensePower") && Enabled(main, "mnuLightSensor") && Enabled(main, "mnuPowerCycle"));
+                Assert.False(offThread);
             });
         }
     }

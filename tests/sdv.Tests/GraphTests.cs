@@ -51,6 +51,14 @@ namespace sdv.Tests
                     var count = Points(chart).Count;
                     Readings(device, "5.5", 2000);
                     Assert.Equal(count, Points(chart).Count);
+
+                    // shown, hidden and shown again within a second: one sampling loop, a point a second
+                    Ui.Click(main, "mnuToolsShowGraph1");
+                    Ui.Click(main, "mnuToolsShowGraph1");
+                    Ui.Click(main, "mnuToolsShowGraph1");
+                    count = Points(chart).Count;
+                    Readings(device, "5.5", 4500);
+                    Assert.InRange(Points(chart).Count - count, 1, 5);
                 }
             }, () => { User.Default.SingleTitle = "Level"; User.Default.SingleUnits = "mm"; });
         }

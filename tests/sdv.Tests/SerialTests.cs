@@ -118,6 +118,15 @@ namespace sdv.Tests
                     Assert.Contains("2.5\r", debug.Received(3000, "2.5\r"));
                     debug.Send("status");
                     Assert.Contains("status", display.Received(3000, "status"));
+
+                    // port 1's disconnect closes port 2 too; both connected again, data still passes both ways
+                    Ui.Click(main, "mnuSerialPortConnect");
+                    Ui.Click(main, "mnuSerialPortConnect");
+                    Ui.Click(main, "mnuSerialPort2Connect");
+                    debug.Send("status");
+                    Assert.Contains("status", display.Received(3000, "status"));
+                    display.Send("2.5\r");
+                    Assert.Contains("2.5\r", debug.Received(3000, "2.5\r"));
                 }
             });
         }

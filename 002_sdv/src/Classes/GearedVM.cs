@@ -19,6 +19,7 @@ namespace sdv.Classes
         }
 
         private bool IsReading { get; set; }
+        private int _loops;
         internal GearedValues<MeasureModel> Values { get; set; }
 
         internal double Count { get; set; }
@@ -40,13 +41,14 @@ namespace sdv.Classes
 
         public void Read()
         {
-            // A second call while sampling is running returns at once, so only one loop ever adds
-            // points.
+            // A second call while sampling is running returns at once, and a loop ends once a later
+            // call (after a Stop) has started another, so only one loop keeps adding points.
             if (IsReading) return;
             IsReading = true;
+            var loop = ++_loops;
             Action r = () =>
             {
-                while (IsReading)
+                while (IsReading && loop == _loops)
                 {
                     // The loop checks IsReading only once per pass, so it may add one more point
                     // after Stop.
