@@ -8,7 +8,7 @@ here="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 root="$(cd "$here/../.." && pwd)"
 mode="${1:-single}"
 readings="$here/readings-$mode.txt"
-sdv="$root/002_sdv/bin/Debug/net48/sdv.exe"
+sdv="$root/sdv/bin/Debug/net48/sdv.exe"
 launcher="$here/Launcher/bin/Debug/net48/sdvlaunch.exe"
 
 [ -f "$readings" ] || { echo "usage: $0 [single|dual]" >&2; exit 2; }
