@@ -26,7 +26,7 @@ namespace SellaRex
 
                 .X(item => item.DateTime.Ticks)   //use DateTime.Ticks as X
 
-                .Y(item => (double)item.Value));  //use the value property as Y
+                .Y(item => item.Value));  //use the value property as Y
 
         }
 

@@ -16,16 +16,16 @@ namespace SellaRex
         {
             // intilize my button here
 
-            ToolStrip aa = (ToolStrip)typeof(PrintPreviewDialog).GetField("toolStrip1", BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(this);
+            ToolStrip toolStrip = (ToolStrip)typeof(PrintPreviewDialog).GetField("toolStrip1", BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(this);
             // Items are hidden by position in the built-in toolbar, so this depends on its item
             // order staying the same; index 1 is left visible.
-            aa.Items[0].Visible = false;
-            aa.Items[2].Visible = false;
-            aa.Items[3].Visible = false;
-            aa.Items[4].Visible = false;
-            aa.Items[5].Visible = false;
-            aa.Items[6].Visible = false;
-            aa.Items[7].Visible = false;
+            toolStrip.Items[0].Visible = false;
+            toolStrip.Items[2].Visible = false;
+            toolStrip.Items[3].Visible = false;
+            toolStrip.Items[4].Visible = false;
+            toolStrip.Items[5].Visible = false;
+            toolStrip.Items[6].Visible = false;
+            toolStrip.Items[7].Visible = false;
 
             // The custom print button is appended after the hidden items, so it appears at the end
             // of the toolbar.
@@ -35,7 +35,7 @@ namespace SellaRex
                 ImageIndex = 0
             };
             myPrintButton.Click += Btn_Click;
-            aa.Items.Add(myPrintButton);
+            toolStrip.Items.Add(myPrintButton);
             this.Name = "Print Preview";
             this.ShowIcon = false;
             this.UseAntiAlias = true;

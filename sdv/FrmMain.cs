@@ -604,11 +604,11 @@ namespace sdv {
 
                 BeginInvoke((MethodInvoker)(async () =>
                 {
-                    Point laodposition = new Point();
-                    laodposition.X = Location.X + (Size.Width / 3);
-                    laodposition.Y = Location.Y + (Size.Height / 3);
+                    Point loadPosition = new Point();
+                    loadPosition.X = Location.X + (Size.Width / 3);
+                    loadPosition.Y = Location.Y + (Size.Height / 3);
 
-                    using (_frmLoad = new frmLoad("Zeroing Display", laodposition))
+                    using (_frmLoad = new frmLoad("Zeroing Display", loadPosition))
                     {
                         _frmLoad.Show();
                         while (Zero232)
@@ -903,7 +903,7 @@ namespace sdv {
             float hRatio = (size.Height / stringSize.Height);
             float ratio = Math.Min(hRatio, wRatio);
             //Setting a restriction for even letter sizes, mainly for asthetic purposes.
-            float df = Single.Parse((Double.Parse(ratio.ToString()) / 1.25).ToString());
+            float df = (float)(ratio / 1.25);
             return (font.Size * df);
         }
 
@@ -924,7 +924,7 @@ namespace sdv {
         }
         private void btnDatalogger_Paint(object sender, PaintEventArgs e)
         {
-            float fontsize = NewFontSize((Graphics) e.Graphics, btnDatalogger.Size, btnDatalogger.Font,
+            float fontsize = NewFontSize(e.Graphics, btnDatalogger.Size, btnDatalogger.Font,
                                          btnDatalogger.Text);
             // a new font repaints the button, so only a font half a point off or more is made and set
             // (Mono's fonts never come out at exactly the size asked for)
